@@ -200,6 +200,16 @@ namespace Radio
 
 
 
+        internal static string LoadClonePsw()
+        {
+            return LoadTextFromAddress(addrClonePsw, 6);
+        }
+
+        internal static void SaveClonePsw(string psw)
+        {
+            SaveTextInAddress(psw, addrClonePsw, 6);
+        }
+
         //获取机型
         internal static void GetModel(byte v)
         {
