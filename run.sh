@@ -15,4 +15,4 @@ trap 'kill $socat_pid ${radio_pid:-} 2>/dev/null || true' EXIT
 while [ ! -e radio ]; do sleep 0.1; done
 mono "$root/stubs/RadioStandIn/bin/Debug/net48/RadioStandIn.exe" radio radio.img &
 radio_pid=$!
-LD_PRELOAD="$root/stubs/modem/modemsignals.so" MONO_IOMAP=all mono Radio.exe
+LD_PRELOAD="$root/stubs/modem/modemsignals.so" mono Radio.exe

@@ -85,7 +85,15 @@ namespace RadioStandIn
             byte[] data = new byte[n];
             for (int got = 0; got < n; )
             {
-                int count = link.Read(data, got, n - got);
+                int count;
+                try
+                {
+                    count = link.Read(data, got, n - got);
+                }
+                catch (IOException)
+                {
+                    return null;
+                }
                 if (count <= 0) return null;
                 got += count;
             }
