@@ -22,7 +22,7 @@ namespace Radio
         // 只允许ASCII字符
         private void TxtPsw_KeyPress(object sender, KeyPressEventArgs e)
         {
-            e.Handled = !char.IsControl(e.KeyChar) && (e.KeyChar < 0x20 || e.KeyChar > 0x7E);
+            e.Handled = !char.IsControl(e.KeyChar) && e.KeyChar > 0x7E;
         }
 
         public override void Display()

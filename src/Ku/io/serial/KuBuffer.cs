@@ -12,9 +12,9 @@ namespace Ku.io.serial
 
         public int DataCount => data.Count;
 
-        public void Append(byte[] bytes, int count)
+        public void Append(byte[] bytes)
         {
-            for (int i = 0; i < count; i++) data.Add(bytes[i]);
+            data.AddRange(bytes);
         }
 
         /// <summary>
@@ -22,7 +22,7 @@ namespace Ku.io.serial
         /// </summary>
         public int Find(byte value, int start)
         {
-            return start < data.Count ? data.IndexOf(value, start) : -1;
+            return data.IndexOf(value, start);
         }
 
         /// <summary>

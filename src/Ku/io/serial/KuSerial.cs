@@ -67,7 +67,7 @@ namespace Ku.io.serial
                 byte[] datas = new byte[count];
                 Array.Copy(raw, datas, count);
                 OnRead(datas);
-                buffer.Append(raw, count);
+                buffer.Append(datas);
                 byte[] packet = protocol.Decode(buffer);
                 if (packet != null) HandleRecv(packet);
             }
