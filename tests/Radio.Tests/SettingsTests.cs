@@ -60,7 +60,7 @@ namespace Radio.Tests
 
             Ui.Do(() =>
             {
-                Instances.frmChannel.Controls.Find("gridData", true).Cast<DataGridView>().First()[0, 0].Value = "446.00625";
+                Ui.Find<DataGridView>(Instances.frmChannel, "gridData")[0, 0].Value = "446.00625";
                 Array.Clear(ModData.dataBuffer, 0xD8, 8);
                 Ui.Raise(Combo("cboFreqRange"), "OnSelectionChangeCommitted", EventArgs.Empty);
             });
