@@ -12,7 +12,9 @@ namespace RadioStandIn
         private readonly string linkPath;
         private readonly string imagePath;
         private readonly byte[] image = new byte[8192];
-        private Stream link;
+        // The link is read through one stream and answered through another: one stream for both
+        // would write back, with each answer, the bytes it had read.
+        private Stream input, output;
 
         public RadioStandIn(string linkPath, string imagePath)
         {
@@ -34,7 +36,8 @@ namespace RadioStandIn
         /// </summary>
         public void Run()
         {
-            using (link = new FileStream(linkPath, FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite, 1))
+            using (input = new FileStream(linkPath, FileMode.Open, FileAccess.Read, FileShare.ReadWrite, 1))
+            using (output = new FileStream(linkPath, FileMode.Open, FileAccess.Write, FileShare.ReadWrite, 1))
             {
                 while (Take(7) != null)
                 {
@@ -88,7 +91,7 @@ namespace RadioStandIn
                 int count;
                 try
                 {
-                    count = link.Read(data, got, n - got);
+                    count = input.Read(data, got, n - got);
                 }
                 catch (IOException)
                 {
@@ -102,8 +105,8 @@ namespace RadioStandIn
 
         private void Reply(params byte[] data)
         {
-            link.Write(data, 0, data.Length);
-            link.Flush();
+            output.Write(data, 0, data.Length);
+            output.Flush();
         }
     }
 }
