@@ -124,6 +124,10 @@ namespace Radio.Tests
                 Assert.Equal(Common.dictLang["9006"], Ui.Message());
                 Ui.WaitClosed(clone);
                 Assert.Equal(before, ModData.dataBuffer);
+                NewWithPassword("1234");
+                clone = Ui.Open(() => Ui.Menu("menu_Read").PerformClick());
+                Ui.WaitClosed(clone);
+                Assert.Equal("446.00625", Ui.Get(() => Ui.Find<DataGridView>(Instances.frmChannel, "gridData")[0, 0].Value));
             }
             using (new Link(null))
             {
