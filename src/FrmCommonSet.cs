@@ -180,11 +180,11 @@ namespace Radio
             }
             for (int j = 0; j < this.cboSideKey.Items.Count; j++)
             {
-                this.cboSideKey.Items[j] = Radio.Items.KeyItems[j];
+                this.cboSideKey.Items[j] = (j < Radio.Items.KeyItems.Length) ? Radio.Items.KeyItems[j] : Common.dictLang["1398"];
             }
             for (int k = 0; k < this.cboSideKey2.Items.Count; k++)
             {
-                this.cboSideKey2.Items[k] = Radio.Items.KeyItems[k];
+                this.cboSideKey2.Items[k] = (k < Radio.Items.KeyItems.Length) ? Radio.Items.KeyItems[k] : Common.dictLang["1398"];
             }
             for (int m = 0; m < this.cboTopKey.Items.Count; m++)
             {
