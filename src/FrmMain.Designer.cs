@@ -403,7 +403,7 @@ namespace Radio
             // tool_Read
             // 
             this.tool_Read.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.tool_Read.Image = global::Radio.Properties.Resources.Write;
+            this.tool_Read.Image = global::Radio.Properties.Resources.Read;
             this.tool_Read.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.tool_Read.Name = "tool_Read";
             this.tool_Read.Size = new System.Drawing.Size(23, 22);
@@ -411,7 +411,7 @@ namespace Radio
             // tool_Write
             // 
             this.tool_Write.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.tool_Write.Image = global::Radio.Properties.Resources.Read;
+            this.tool_Write.Image = global::Radio.Properties.Resources.Write;
             this.tool_Write.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.tool_Write.Name = "tool_Write";
             this.tool_Write.Size = new System.Drawing.Size(23, 22);

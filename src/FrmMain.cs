@@ -182,6 +182,7 @@ namespace Radio
             {
                 SaveFile(dialog.FileName);
                 this.curPath = dialog.FileName;
+                UpdateTitle();
             }
         }
         private void Menu_Exit_Click(object sender, EventArgs e)

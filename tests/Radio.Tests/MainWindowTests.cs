@@ -97,19 +97,25 @@ namespace Radio.Tests
             Ui.Start(() => Ui.Menu("menu_Save").PerformClick());
             Assert.Equal(Common.dictLang["9008"], Ui.Message());
             Assert.Equal(2, Convert.FromBase64String(File.ReadAllText(path).Substring(Prefix.Length))[0xF3]);
+            // Save As put the path in the title; New clears it for the tests that follow.
+            Ui.Do(() => Ui.Menu("menu_New").PerformClick());
         }
 
         [Fact]
         public void LanguageSwitchRelabelsEverythingAndKeepsEdits()
         {
-            Ui.Do(() =>
-            {
-                Ui.Menu("menu_New").PerformClick();
-                Sql.SelectedIndex = 8;
-                Ui.Menu("menu_CHS").PerformClick();
-            });
             try
             {
+                Ui.Do(() =>
+                {
+                    Ui.Menu("menu_New").PerformClick();
+                    Sql.SelectedIndex = 8;
+                    // Model 2 adds a side-key option beyond the shared key list.
+                    Common.curModel = 2;
+                    Instances.frmCommonSet.ShowItem();
+                    Ui.Menu("menu_CHS").PerformClick();
+                });
+                Assert.Equal(Common.dictLang["1398"], Ui.Get(() => Ui.Find<ComboBox>(Instances.frmCommonSet, "cboSideKey2").Items[5]));
                 Assert.Equal("文件(&F)", Ui.Get(() => Ui.Menu("menu_File").Text));
                 Assert.Equal("接收频率", Ui.Get(() => Ui.Find<DataGridView>(Instances.frmChannel, "gridData").Columns[0].HeaderText));
                 Assert.Equal("静噪等级", Ui.Get(() => Ui.Find<Label>(Instances.frmCommonSet, "lblSQL").Text));
@@ -119,6 +125,8 @@ namespace Radio.Tests
             finally
             {
                 Ui.Do(() => Ui.Menu("menu_ENG").PerformClick());
+                Common.curModel = 0;
+                Ui.Do(() => Instances.frmCommonSet.ShowItem());
             }
             Assert.Equal("File(&F)", Ui.Get(() => Ui.Menu("menu_File").Text));
         }
