@@ -220,33 +220,33 @@ namespace Radio
         {
             // Only one band code is known. An unmatched byte at 0xDD falls back to band index 0
             // and still updates Common.freqRange.
-            byte[] k = { 0x33 };
+            byte[] bandCodes = { 0x33 };
 
             var i = 0;
-            for (; i < k.Length; i++)
+            for (; i < bandCodes.Length; i++)
             {
-                if (dataBuffer[0xDD] == k[i]) break;
+                if (dataBuffer[0xDD] == bandCodes[i]) break;
             }
 
-            if (i == k.Length) i = 0;
+            if (i == bandCodes.Length) i = 0;
             Common.freqRange = Common.freqRanges[i];
             return i;
         }
 
         internal static void SaveFreqRange(int freqIndex)
         {
-            byte[] kk = { 0x33 };
+            byte[] bandCodes = { 0x33 };
             Common.freqRange = Common.freqRanges[freqIndex];
             // Rewrites the whole 8-byte factory band block at 0xD8. Byte 0xDB carries the model
             // code and 0xDD the band code, and LoadFreqRange reads the band back from 0xDD.
-            dataBuffer[0xD8] = 0x50;
+            dataBuffer[addrFreqRange] = 0x50;
             dataBuffer[0xD9] = 0x33;    //范围代码
             dataBuffer[0xDA] = 0x32;
             dataBuffer[0xDB] = (byte)(0x30 + Common.curModel);    //机型代码
             dataBuffer[0xDC] = 0x37;
             // freqIndex must be 0. Any other value throws here, after Common.freqRange has already
             // been changed.
-            dataBuffer[0xDD] = kk[freqIndex];
+            dataBuffer[0xDD] = bandCodes[freqIndex];
             dataBuffer[0xDE] = 0xF8;
             dataBuffer[0xDF] = 0xFF;
         }
@@ -274,13 +274,13 @@ namespace Radio
                 {
                     raw = new byte[4];
                     Buffer.BlockCopy(dataBuffer, addr, raw, 0, 4);
-                    ch.RxFreq = FreqFromData2(raw);
+                    ch.RxFreq = FreqFromBinaryData(raw);
                     if (string.IsNullOrEmpty(ch.RxFreq))
                         return ch.Clear();
 
                     // In the binary format the same four bytes are decoded again, so TxFreq always
                     // equals RxFreq.
-                    ch.TxFreq = FreqFromData2(raw);
+                    ch.TxFreq = FreqFromBinaryData(raw);
                     ch.Dec = ch.Enc = Common.dictLang["1341"];
                 }
                 else
@@ -459,22 +459,22 @@ namespace Radio
             int addr = index / 8;
             int pos = index % 8;
 
-            dataBuffer[addrChScanList + addr] = KuFunction.SetBit(ref dataBuffer[addrChScanList + addr], pos, value, 1);
+            KuFunction.SetBit(ref dataBuffer[addrChScanList + addr], pos, value, 1);
         }
         #endregion
 
         #region 扩展信道
-        private static string FreqFromData2(byte[] data)
+        private static string FreqFromBinaryData(byte[] data)
         {
             try
             {
                 // The value is stored as an integer in units of 10 Hz. For example, 43512500 /
                 // 100000 gives 435.12500, which is returned with five decimals.
-                decimal u2 = KuConvert.BytesToInt(data) / (decimal)100000;
-                if ((u2 < Common.freqRange[0]) || (u2 > Common.freqRange[1]))
+                decimal f = KuConvert.BytesToInt(data) / 100000m;
+                if ((f < Common.freqRange[0]) || (f > Common.freqRange[1]))
                     throw new Exception("Frequency out of range!");
 
-                return u2.ToString("F5");
+                return f.ToString("F5");
             }
             catch
             {
@@ -494,7 +494,7 @@ namespace Radio
             {
                 // The frequency is BCD in 10 Hz units, as eight digits over four bytes. Any decode
                 // failure or a frequency outside the band yields an empty string.
-                decimal f = KuConvert.BcdToDec(data) / (decimal)100000;
+                decimal f = KuConvert.BcdToDec(data) / 100000m;
                 if ((f < Common.freqRange[0]) || (f > Common.freqRange[1])) throw new Exception("Frequency out of range!");
 
                 return f.ToString("F5");
@@ -589,29 +589,29 @@ namespace Radio
                 return new byte[] { 0xFF, 0xFF };
             }
 
-            byte ff;
-            Int32 cc;
+            byte flag;
+            int code;
             if (value.EndsWith("N"))
             {
-                ff = 0x20;
+                flag = 0x20;
                 // The DCS code is parsed from the three octal digits after the leading "D". Its
                 // ninth bit lands in the high byte, and the flag is added on top of it.
-                cc = Convert.ToInt16(value.Substring(1, 3), 8);
+                code = Convert.ToInt16(value.Substring(1, 3), 8);
             }
             else if (value.EndsWith("I"))
             {
-                ff = 0xA0;
-                cc = Convert.ToInt16(value.Substring(1, 3), 8);
+                flag = 0xA0;
+                code = Convert.ToInt16(value.Substring(1, 3), 8);
             }
             else //CTCSS
             {
-                ff = 0x00;
+                flag = 0x00;
                 // For CTCSS, 88.5 becomes 885, stored as bytes 0x75, 0x03.
-                cc = (int)(double.Parse(value) * 10);
+                code = (int)(double.Parse(value) * 10);
             }
-            raw[0] = (byte)(cc % 256);
-            raw[1] = (byte)(cc / 256);
-            raw[1] += ff;
+            raw[0] = (byte)(code % 256);
+            raw[1] = (byte)(code / 256);
+            raw[1] += flag;
 
             return raw;
         }
@@ -652,8 +652,7 @@ namespace Radio
 
             if (!string.IsNullOrEmpty(s))
             {
-                byte[] raw = new byte[0];
-                raw = Encoding.Default.GetBytes(s);
+                byte[] raw = Encoding.Default.GetBytes(s);
                 // Text longer than len is not cut off and overwrites the bytes that follow.
                 Buffer.BlockCopy(raw, 0, dataBuffer, addr, raw.Length);
             }
