@@ -201,7 +201,7 @@ namespace Radio
         {
             // The model byte is read from the buffer before the embedded panels load, so they see
             // the current model.
-            ModData.GetModel((byte)ModData.dataBuffer[0xdb]);
+            ModData.GetModel(ModData.dataBuffer[0xdb]);
             this.frmModel.LoadData();
             this.frmPassword.LoadData();
             base.SuspendLayout();

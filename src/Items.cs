@@ -104,7 +104,7 @@ namespace Radio
 				array[0] = "0.3";
 				for (int i = 1; i <= 4; i++)
 				{
-					array[i] = (0.5 * (double)i).ToString("F1");
+					array[i] = (0.5 * i).ToString("F1");
 				}
 				array[5] = "3.0";
 				return array;

@@ -189,10 +189,9 @@ namespace Radio
 
                 #region 读写数据部分
                 case EStep.ReadData:
-                    int sizeR = 16;
                     // Reads ask for 16 bytes each; HandleRecv moves addr by the number of bytes
                     // actually returned.
-                    Write(coder.DataOfReadData(addr, sizeR)); break;
+                    Write(coder.DataOfReadData(addr, 16)); break;
                 case EStep.WriteData:
                     int size = 16;
                     Write(coder.DataOfWriteData(addr, size));
@@ -307,12 +306,11 @@ namespace Radio
         /// <summary>
         /// 跳过密码数据块
         /// </summary>
-        /// <param name="addr"></param>
         private void SkipAddr()
         {
             // Address 192 (0xC0) holds the 16-byte password block read and written through
             // ReadPsw/WritePsw, so the data pass moves to 208.
-            if (addr == 192)
+            if (addr == ModData.addrClonePsw)
             {
                 //跳过此数据
                 addr += 16;
