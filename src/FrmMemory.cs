@@ -20,8 +20,8 @@ namespace Radio
         private string strBak;
         public bool flagChanged;
         private TextBox txtAddr;
-        private Label lbl1;
-        private Button button1;
+        private Label lblAddr;
+        private Button btnClose;
         private TextBox txtInput;
         private DataGridView gridData;
         private Panel panel2;
@@ -32,7 +32,7 @@ namespace Radio
             // Required for Windows Form Designer support
             //
             InitializeComponent();
-            button1.Click += Button1_Click;
+            btnClose.Click += BtnClose_Click;
             gridData.CellMouseDoubleClick += GridData_CellMouseDoubleClick;
             gridData.KeyDown += GridData_KeyDown;
             txtInput.KeyPress += TxtInput_KeyPress;
@@ -131,7 +131,7 @@ namespace Radio
             }
         }
 
-        private void Button1_Click(object sender, EventArgs e)
+        private void BtnClose_Click(object sender, EventArgs e)
         {
             Close();
         }
@@ -182,8 +182,8 @@ namespace Radio
         {
             panel2 = new Panel();
             txtAddr = new TextBox();
-            lbl1 = new Label();
-            button1 = new Button();
+            lblAddr = new Label();
+            btnClose = new Button();
             txtInput = new TextBox();
             gridData = new DataGridView();
 
@@ -191,8 +191,8 @@ namespace Radio
             ((ISupportInitialize)(gridData)).BeginInit();
             SuspendLayout();
             panel2.Controls.Add(txtAddr);
-            panel2.Controls.Add(lbl1);
-            panel2.Controls.Add(button1);
+            panel2.Controls.Add(lblAddr);
+            panel2.Controls.Add(btnClose);
             panel2.Dock = DockStyle.Bottom;
             panel2.Location = new Point(0, 378);
             panel2.Name = "panel2";
@@ -204,22 +204,22 @@ namespace Radio
             txtAddr.TabIndex = 5;
             txtAddr.Text = "0000";
             txtAddr.TextAlign = HorizontalAlignment.Center;
-            lbl1.AutoSize = true;
-            lbl1.FlatStyle = FlatStyle.System;
-            lbl1.Location = new Point(44, 26);
-            lbl1.Name = "lbl1";
-            lbl1.Size = new Size(71, 12);
-            lbl1.TabIndex = 4;
-            lbl1.Text = "Address[0x]";
-            button1.Anchor = ((AnchorStyles)((AnchorStyles.Top | AnchorStyles.Right)));
-            button1.FlatStyle = FlatStyle.System;
-            button1.Location = new Point(707, 19);
-            button1.Name = "button1";
-            button1.Size = new Size(105, 27);
-            button1.TabIndex = 3;
-            button1.TabStop = false;
-            button1.Text = "关闭";
-            button1.UseVisualStyleBackColor = true;
+            lblAddr.AutoSize = true;
+            lblAddr.FlatStyle = FlatStyle.System;
+            lblAddr.Location = new Point(44, 26);
+            lblAddr.Name = "lblAddr";
+            lblAddr.Size = new Size(71, 12);
+            lblAddr.TabIndex = 4;
+            lblAddr.Text = "Address[0x]";
+            btnClose.Anchor = ((AnchorStyles)((AnchorStyles.Top | AnchorStyles.Right)));
+            btnClose.FlatStyle = FlatStyle.System;
+            btnClose.Location = new Point(707, 19);
+            btnClose.Name = "btnClose";
+            btnClose.Size = new Size(105, 27);
+            btnClose.TabIndex = 3;
+            btnClose.TabStop = false;
+            btnClose.Text = "关闭";
+            btnClose.UseVisualStyleBackColor = true;
             txtInput.Location = new Point(371, 35);
             txtInput.Multiline = true;
             txtInput.Name = "txtInput";

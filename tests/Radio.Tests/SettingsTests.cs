@@ -32,8 +32,8 @@ namespace Radio.Tests
                 Combo("cboTopKey2").SelectedIndex = 1;
                 Check("chkVoxFunc").Checked = true;
                 Combo("cboVoxLevel").SelectedIndex = 8;
-                Check("chkSet1").Checked = true;
-                Check("chkSet5").Checked = false;
+                Check("chkScrambleEnable").Checked = true;
+                Check("chkPowSave").Checked = false;
                 Check("chkCodeSwitch").Checked = true;
                 Check("chkBeep").Checked = false;
                 Check("chkRoger").Checked = true;
@@ -46,7 +46,7 @@ namespace Radio.Tests
             Ui.Do(() => main.LoadData());
             Assert.Equal(new[] { 0, 0, 1, 0, 0, 0, 0, 2 }, Ui.Get(() => new[] { "cboSQL", "cboTot", "cboVoice", "cboSideKey", "cboSideKey2", "cboTopKey", "cboTopKey2", "cboVoxLevel" }
                 .Select(name => Combo(name).SelectedIndex).ToArray()));
-            Assert.Equal(new[] { false, true, false, false, true, false, false }, Ui.Get(() => new[] { "chkVoxFunc", "chkSet5", "chkSet1", "chkCodeSwitch", "chkBeep", "chkRoger", "chkReAlarm" }
+            Assert.Equal(new[] { false, true, false, false, true, false, false }, Ui.Get(() => new[] { "chkVoxFunc", "chkPowSave", "chkScrambleEnable", "chkCodeSwitch", "chkBeep", "chkRoger", "chkReAlarm" }
                 .Select(name => Check(name).Checked).ToArray()));
             Assert.False(Ui.Get(() => Combo("cboVoxLevel").Enabled));
         }
