@@ -114,7 +114,7 @@ namespace Radio
         /// </summary>
         /// <param name="freqRange"></param>
         /// <returns></returns>
-        public static string FormatFreqRamge(int[] freqRange)
+        public static string FormatFreqRange(int[] freqRange)
         {
             // Expects at least two elements; {400, 470} formats as "400 - 470 MHz".
             return string.Format("{0} - {1} MHz", freqRange[0], freqRange[1]);

@@ -229,8 +229,8 @@ namespace Radio
         private void Menu_CommonSet_Click(object sender, EventArgs e)
         {
             SaveData();
-            FrmCommonSet fxx = new FrmCommonSet();
-            fxx.ShowDialog(this);
+            FrmCommonSet frmCommonSet = new FrmCommonSet();
+            frmCommonSet.ShowDialog(this);
         }
         // 端口设置
         private void Menu_Port_Click(object sender, EventArgs e)
@@ -323,7 +323,7 @@ namespace Radio
         {
             // Reads the language currently shown from the menu check state. The designer checks
             // CHS, so starting in ENG rebuilds all texts once.
-            string lang2 = menu_CHS.Checked ? "CHS" : "ENG";
+            string langShown = menu_CHS.Checked ? "CHS" : "ENG";
             if (Config.appconfg.lang == 1)
             {
                 Config.lang = "CHS";
@@ -334,7 +334,7 @@ namespace Radio
             }
             // InitLang and Display run only when the language actually changes, but the data is
             // reloaded every time.
-            if (!lang2.Equals(Config.lang))
+            if (!langShown.Equals(Config.lang))
             {
                 if (Config.lang.Equals("CHS"))
                 {
@@ -356,7 +356,7 @@ namespace Radio
         {
             // The title shows the software name and the formatted frequency range, followed by
             // "[path]" when a file is open.
-            this.Text = String.Format("belbero {0} [{1}]", Config.appconfg.softname, Common.FormatFreqRamge(Common.freqRange));
+            this.Text = String.Format("belbero {0} [{1}]", Config.appconfg.softname, Common.FormatFreqRange(Common.freqRange));
             if (!String.IsNullOrEmpty(this.curPath))
             {
                 this.Text = String.Format("{0} [{1}]", this.Text, this.curPath);
@@ -407,9 +407,9 @@ namespace Radio
                 File.WriteAllText(path, auth + data);
                 MessageBox.Show(Common.dictLang["9008"]);
             }
-            catch (Exception me)
+            catch (Exception ex)
             {
-                MessageBox.Show(me.Message);
+                MessageBox.Show(ex.Message);
             }
         }
     }

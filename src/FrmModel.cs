@@ -20,7 +20,7 @@ namespace Radio
             cboModel.Items.AddRange(Items.ModelItems);
             foreach (int[] range in Common.freqRanges)
             {
-                cboFreqRange.Items.Add(Common.FormatFreqRamge(range));
+                cboFreqRange.Items.Add(Common.FormatFreqRange(range));
             }
             cboFreqRange.SelectionChangeCommitted += CboFreqRange_SelectionChangeCommitted;
         }
